@@ -102,9 +102,11 @@ namespace Resto.Front.Api.MimeTo
                 paymentProcessor = new NeonLoyaltyPaymentProcessor();
                 paymentProcessor2 = new NeonCashlessPaymentProcessor();
                 paymentProcessor3 = new NeonCompPaymentProcessor();
+                paymentProcessor4 = new NeonDiscountPaymentProcessor();
                 subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(paymentProcessor));
                 subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(paymentProcessor2));
                 subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(paymentProcessor3));
+                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(paymentProcessor4));
 
                 subscriptions.Push(PluginContext.Notifications.DeliveryOrderChanged.Subscribe(this));
 
@@ -526,7 +528,7 @@ namespace Resto.Front.Api.MimeTo
                     }
                     break;
                 case Actions.Complimentary:
-                    if (data.customer.CustomerData.CompBalance >= ctx.Item1.ResultSum)
+                    if ((decimal) data.customer.CustomerData.CompBalance >= ctx.Item1.ResultSum)
                     {
                         ClearDiscount(ctx.Item2, ctx.Item1);
                         SetType(PaymentTypeComplimentary, ctx.Item1.Id, PluginContext.Operations.GetOrderById(ctx.Item1.Id).ResultSum, PluginContext.Operations.GetOrderById(ctx.Item1.Id).ResultSum, PluginContext.Operations.GetOrderById(ctx.Item1.Id).ResultSum, ctx.Item2);

@@ -299,6 +299,31 @@ namespace Resto.Front.Api.MimeTo
 
         #endregion
 
+        #region SMS
+
+        /// <summary>
+        /// Fills the sms_url template with the phone and the message and sends it. A failure is only
+        /// logged, as the cashier then asks for the code again.
+        /// </summary>
+        public static void SendSms(string phone, string message)
+        {
+            try
+            {
+                var url = Settings.Default.sms_url
+                    .Replace("{phone}", Uri.EscapeDataString(phone))
+                    .Replace("{message}", Uri.EscapeDataString(message));
+                using (WebClient webClient = new WebClient())
+                    webClient.DownloadString(url);
+                Info("SMS sent to " + phone, 1);
+            }
+            catch(Exception ex)
+            {
+                Error("SMS send failed: " + ex.Message);
+            }
+        }
+
+        #endregion
+
         #region Pay / Return (MGS)
 
         /// <summary>

@@ -1,0 +1,9 @@
+namespace Resto.Front.Api.MimeTo
+{
+    public enum Genders
+    {
+        Male,
+        Female,
+        Unknown
+    }
+}
