@@ -57,6 +57,7 @@ namespace Resto.Front.Api.Host
         public ProductCategory AddCategory(string name) => Add(categories, new ProductCategory(name));
         public DiscountType AddDiscountType(string name) => Add(discountTypes, new DiscountType(name));
         public Terminal AddTerminal(string name) => Add(otherTerminals, new Terminal(name));
+        public PointOfSale AddPointOfSale(string name) => new PointOfSale(name);
         public Order AddOrder() => Add(orders, new Order(++lastNumber));
         public DeliveryOrder AddDeliveryOrder(string phone, params Phone[] clientPhones)
             => Add(orders, new DeliveryOrder(++lastNumber) { Phone = phone, Client = new Client(clientPhones) });
