@@ -45,9 +45,9 @@ namespace Resto.Front.Api.Data.Orders
     using Resto.Front.Api.Data.Payments;
     using Resto.Front.Api.Scanner;
 
-    public enum OrderStatus { New, Bill, Closed }
+    public enum OrderStatus { New, Bill }
 
-    public interface IOrderItem { Guid Id { get; } }
+    public interface IOrderItem { }
 
     public interface IOrderProductItem : IOrderItem
     {
@@ -55,7 +55,7 @@ namespace Resto.Front.Api.Data.Orders
         decimal ResultSum { get; }
     }
 
-    public interface IOrderGuestItem { Guid Id { get; } }
+    public interface IOrderGuestItem { }
 
     public interface IDiscountType
     {
@@ -65,7 +65,6 @@ namespace Resto.Front.Api.Data.Orders
 
     public interface IDiscountItem
     {
-        Guid Id { get; }
         IDiscountType DiscountType { get; }
     }
 
@@ -112,7 +111,6 @@ namespace Resto.Front.Api.Data.Payments
 
     public interface IPaymentItem
     {
-        Guid Id { get; }
         IPaymentType Type { get; }
         decimal Sum { get; }
         bool IsProcessedExternally { get; }
@@ -157,13 +155,11 @@ namespace Resto.Front.Api.Data.Organization
 {
     public interface IPointOfSale
     {
-        Guid Id { get; }
         string Name { get; }
     }
 
     public interface ITerminal
     {
-        Guid Id { get; }
         string Name { get; }
     }
 }
@@ -172,7 +168,6 @@ namespace Resto.Front.Api.Data.Security
 {
     public interface IUser
     {
-        Guid Id { get; }
         string Name { get; }
     }
 }
@@ -199,7 +194,7 @@ namespace Resto.Front.Api.Data.Screens
 
 namespace Resto.Front.Api.Data.Common
 {
-    public enum EntityEventType { Created, Updated }
+    public enum EntityEventType { Created }
 
     public class EntityChangedEventArgs<T>
     {

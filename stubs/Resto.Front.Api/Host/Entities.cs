@@ -105,7 +105,7 @@ namespace Resto.Front.Api.Host
     public class Order : IOrder
     {
         internal List<IOrderItem> items = new List<IOrderItem>();
-        internal List<IPaymentItem> payments = new List<IPaymentItem>();
+        internal List<PaymentItem> payments = new List<PaymentItem>();
         internal List<DiscountItem> discounts = new List<DiscountItem>();
         internal List<IOrderGuestItem> guests = new List<IOrderGuestItem> { new Guest() };
         internal Dictionary<string, string> externalData = new Dictionary<string, string>();

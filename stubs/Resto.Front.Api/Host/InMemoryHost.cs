@@ -151,7 +151,7 @@ namespace Resto.Front.Api.Host
 
         public TResponse CallExternalOperation<TRequest, TResponse>(ITerminal terminal, string pluginId, string operationName, TRequest request)
         {
-            var target = (Terminal)GetTerminalById(terminal.Id);
+            var target = (Terminal)terminal;
             if (!target.operations.TryGetValue(pluginId + "/" + operationName, out var handler))
                 throw new InvalidOperationException("No operation " + pluginId + "/" + operationName + " on terminal " + target.Name);
             return (TResponse)handler(request, Terminal.Id);
@@ -172,7 +172,7 @@ namespace Resto.Front.Api.Host
         public IReadOnlyList<IOrder> GetOrders(bool includeDeleted, bool includeClosed)
         {
             lock (sync)
-                return orders.Where(o => includeClosed || o.Status != OrderStatus.Closed).Select(o => o.Snapshot()).ToList();
+                return orders.Select(o => o.Snapshot()).ToList();
         }
 
         public IOrder GetOrderById(Guid id) { lock (sync) return Find(id).Snapshot(); }
@@ -200,22 +200,22 @@ namespace Resto.Front.Api.Host
             => Change(order, o => o.discounts.Add(new DiscountItem(type ?? throw new ArgumentNullException(nameof(type)), sum)));
 
         public void DeleteDiscount(IDiscountItem discount, IOrder order, ICredentials credentials)
-            => Change(order, o => o.discounts.RemoveAll(d => d.Id == discount.Id));
+            => Change(order, o => o.discounts.RemoveAll(d => d.Id == ((DiscountItem)discount).Id));
 
         public void ChangePaymentItemSum(decimal sum, decimal minSum, decimal maxSum, IPaymentItem item, IOrder order, ICredentials credentials)
             => Change(order, o => SetPaymentSum(o, item, sum));
 
         private static void SetPaymentSum(Order order, IPaymentItem item, decimal sum)
         {
-            var index = order.payments.FindIndex(p => p.Id == item.Id);
+            var index = order.payments.FindIndex(p => p.Id == ((PaymentItem)item).Id);
             if (index < 0)
-                throw new InvalidOperationException("No payment item " + item.Id);
+                throw new InvalidOperationException("No payment item");
             var old = order.payments[index];
             order.payments[index] = new PaymentItem(old.Id, old.Type, sum, old.IsProcessedExternally);
         }
 
         public void DeleteExternalPaymentItem(IPaymentItem item, IDeliveryOrder order, ICredentials credentials)
-            => Change(order, o => o.payments.RemoveAll(p => p.Id == item.Id));
+            => Change(order, o => o.payments.RemoveAll(p => p.Id == ((PaymentItem)item).Id));
 
         /// <summary>Adds a payment that the cashier or the delivery site made, not the plug-in.</summary>
         public PaymentItem AddExternalPayment(Guid orderId, IPaymentType type, decimal sum)
@@ -250,7 +250,7 @@ namespace Resto.Front.Api.Host
                 => changes.Add(host => SetPaymentSum(host.Find(order.Id), item, sum));
 
             public void DeletePaymentItem(IPaymentItem item, IOrder order)
-                => changes.Add(host => host.Find(order.Id).payments.RemoveAll(p => p.Id == item.Id));
+                => changes.Add(host => host.Find(order.Id).payments.RemoveAll(p => p.Id == ((PaymentItem)item).Id));
         }
 
         private static List<IPointOfSale> CashRegisters(Order order)
@@ -290,7 +290,7 @@ namespace Resto.Front.Api.Host
             lock (sync)
             {
                 var source = Find(from.Id);
-                var moved = source.items.First(i => i.Id == item.Id);
+                var moved = source.items.First(i => i == item);
                 source.items.Remove(moved);
                 Find(to.Id).items.Add(moved);
             }
