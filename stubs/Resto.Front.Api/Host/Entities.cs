@@ -121,7 +121,6 @@ namespace Resto.Front.Api.Host
         public IReadOnlyList<IDiscountItem> Discounts => discounts;
         public IReadOnlyList<IAppliedDiscountItem> AppliedDiscounts => discounts;
         public IReadOnlyList<IOrderGuestItem> Guests => guests;
-        public IReadOnlyDictionary<string, string> ExternalData => externalData;
 
         public ProductItem AddItem(string product, ProductCategory category, decimal sum, PointOfSale pointOfSale = null)
         {

@@ -72,8 +72,6 @@ namespace Resto.Front.Api.Host
         /// <summary>Presses a button that the plug-in added to the order edit screen.</summary>
         public void PressOrderEditButton(string caption, Guid orderId) => OrderEditButtons[caption]((GetOrderById(orderId), this, ViewManager));
 
-        public void PressPluginsMenuButton(string caption) => PluginsMenuButtons[caption]((ViewManager, null));
-
         #endregion
 
         #region Notifications
@@ -162,8 +160,6 @@ namespace Resto.Front.Api.Host
             lock (sync)
                 return id == Terminal.Id ? Terminal : otherTerminals.First(t => t.Id == id);
         }
-
-        public IReadOnlyList<IRole> RolesOf(IUser user) => (user as User)?.Roles ?? new IRole[0];
 
         public bool CheckPermission(IUser user, string permissionCode) => (user as User)?.Permissions.Contains(permissionCode) == true;
 
