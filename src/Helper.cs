@@ -502,7 +502,7 @@ namespace Resto.Front.Api.MimeTo
             decimal sum = 0;
             if (Settings.Default.category_type == 0)
                 sum = order.FullSum;
-            foreach (var item in order.Items.Cast<IOrderProductItem>())
+            foreach (var item in order.Items.OfType<IOrderProductItem>())
             {
                 var cat = item.Product.Category?.Name?.ToString() ?? "";
                 if (Settings.Default.category_list.Contains(cat))

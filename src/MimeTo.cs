@@ -122,22 +122,22 @@ namespace Resto.Front.Api.MimeTo
                 subscriptions.Push(PluginContext.Notifications.CurrentUserChanged.Subscribe(this));
                 subscriptions.Push(PluginContext.Notifications.ScreenChanged.Subscribe(this));
 
-                PluginContext.Operations.AddButtonToPluginsMenu("TEST", ctx =>
+                subscriptions.Push(PluginContext.Operations.AddButtonToPluginsMenu("TEST", ctx =>
                 {
                     var orders = PluginContext.Operations.GetOrders(false, false);
                     var order = ctx.Item1.ShowChooserPopup<IOrder>("Выберите заказ", orders.ToList(), a => a.Number.ToString(), null,  ButtonWidth.Single);
                     SplitAndCombineOrder(order);
-                });
-                PluginContext.Operations.AddButtonToPluginsMenu("Neon: GetPointServices", ctx =>
+                }));
+                subscriptions.Push(PluginContext.Operations.AddButtonToPluginsMenu("Neon: GetPointServices", ctx =>
                 {
                     string Error;
                     var ps = PaymentApi.GetPointServices(out Error);
                     if (!string.IsNullOrEmpty(Error))
                         ctx.Item1.ShowErrorPopup(Error);
                     else
-                        ctx.Item1.ShowOkPopup("NEON",ps.Select(x => x.id + " - " + x.name).Aggregate((a,b) => a + "\r\n" +b));
-                });
-                PluginContext.Operations.AddButtonToPluginsMenu("TEST RIGHTS", ctx =>
+                        ctx.Item1.ShowOkPopup("NEON", string.Join("\r\n", ps.Select(x => x.id + " - " + x.name)));
+                }));
+                subscriptions.Push(PluginContext.Operations.AddButtonToPluginsMenu("TEST RIGHTS", ctx =>
                 {
                     var s = ctx.Item1.ShowKeyboard("Введите право");
                     try
@@ -150,7 +150,7 @@ namespace Resto.Front.Api.MimeTo
                         ctx.Item1.ShowOkPopup("ERROR", e.Message);
                     }
                  
-                });
+                }));
                 subscriptions.Push(PluginContext.Notifications.OrderStorned.Subscribe(OrderStorned));
                 subscriptions.Push(PluginContext.Notifications.BillChequePrinting.Subscribe(BillChequePrinting));
                 subscriptions.Push(PluginContext.Notifications.BeforeOrderBill.Subscribe(BeforeOrderBill));
@@ -163,7 +163,7 @@ namespace Resto.Front.Api.MimeTo
                     var old = Storage.GetData(v.orderId);
                     if (old != null)
                     {
-                        if (old.customer?.CustomerData?.CardNumber == v.customer?.CustomerData?.CardNumber)
+                        if (old.customer != null && v.customer != null && old.customer.CustomerData?.CardNumber == v.customer.CustomerData?.CardNumber)
                         {
                             v.customer.image = old.customer.image;
                         }
@@ -189,20 +189,22 @@ namespace Resto.Front.Api.MimeTo
             try
             {
                 var categories = PluginContext.Operations.GetProductCategories();       
-                WebClient client = new WebClient();
-                client.Headers.Add("Content-Type", "application/json");
-                var obj = new
+                using (WebClient client = new WebClient())
                 {
-                    category_list = Settings.Default.category_list.Cast<string>().Select(a => categories.FirstOrDefault(x => x.Name == a)?.Id).Where(a => a.HasValue),
-                    guest_status_list = Settings.Default.discounts.Cast<string>().Select(a => new { status = a.Split('|')[0], discount = a.Split('|')[1] }),
-                    category_type = Settings.Default.category_type
-                };
-                var req = JsonConvert.SerializeObject(obj);
-                PluginContext.Log.Info(Settings.Default.settings_path + "\r\n"  +req);
+                    client.Headers.Add("Content-Type", "application/json");
+                    var obj = new
+                    {
+                        category_list = Settings.Default.category_list.Cast<string>().Select(a => categories.FirstOrDefault(x => x.Name == a)?.Id).Where(a => a.HasValue),
+                        guest_status_list = Settings.Default.discounts.Cast<string>().Select(a => new { status = a.Split('|')[0], discount = a.Split('|')[1] }),
+                        category_type = Settings.Default.category_type
+                    };
+                    var req = JsonConvert.SerializeObject(obj);
+                    PluginContext.Log.Info(Settings.Default.settings_path + "\r\n"  +req);
                
 
-                string HtmlResult = client.UploadString(Settings.Default.settings_path, req);
-                PluginContext.Log.Info(HtmlResult);
+                    string HtmlResult = client.UploadString(Settings.Default.settings_path, req);
+                    PluginContext.Log.Info(HtmlResult);
+                }
             }
             catch (Exception e)
             {
@@ -270,13 +272,16 @@ namespace Resto.Front.Api.MimeTo
             percent = 0;
             var discount = Helper.FindDiscount(data.customer.CustomerData.MembershipTypeName);
             var order = PluginContext.Operations.GetOrderById(orderId);
+            decimal applied = 0;
             if (discount != null)
             {
                 if (data.action == Actions.Discount || data.action == Actions.Cashless)
                 {
                     percent = decimal.Parse(discount[1]);
                     decimal osum = Helper.GetOrderSum(order);
-                    sum = (int)(percent * osum / 100);
+                    sum = data.predefined_discount ?? (int)(percent * osum / 100);
+                    // The status discount that BeforeOrderBill has already taken off the result sum.
+                    applied = order.AppliedDiscounts.FirstOrDefault(a => a.Discount.DiscountType.Id == Discount?.Id)?.DiscountSum ?? 0;
                 }
             }
              left.Add(new XElement("left", "ID: " + (data.customer?.CustomerData?.CustomerId ?? data.customer?.CustomerData?.Number.ToString())));
@@ -289,7 +294,7 @@ namespace Resto.Front.Api.MimeTo
                  left.Add(new XElement("left", format
                      .Replace("{discount_sum}", sum.ToString("0.00"))
                      .Replace("{discount_percent}", percent.ToString("0.00"))
-                     .Replace("{result_sum}", (order.ResultSum - sum).ToString("0.00"))));
+                     .Replace("{result_sum}", (order.ResultSum + applied - sum).ToString("0.00"))));
             }
             var bk = new BillCheque { BeforeFooter = left };
             return bk;
@@ -310,7 +315,7 @@ namespace Resto.Front.Api.MimeTo
 
                 if (split.CheckSplitRequiredResult == CheckSplitRequiredResult.PartialSplitRequired)
                 {
-                    var orders = PluginContext.Operations.SplitOrderBetweenCashRegisters(PluginContext.Operations.AuthenticateByPin("<service-pin>"), _order);
+                    var orders = PluginContext.Operations.SplitOrderBetweenCashRegisters(PluginContext.Operations.AuthenticateByPin(Settings.Default.service_pin), _order);
                     foreach (var o in orders)
                     {
                         split = PluginContext.Operations.NeedToSplitOrderBeforePayment(o);
@@ -323,9 +328,9 @@ namespace Resto.Front.Api.MimeTo
                         foreach (var item in current.Items)
                         {
                             PluginContext.Operations.MoveOrderItemToAnotherOrder(item, PluginContext.Operations.GetOrderById(current.Id),
-                        master.Guests.FirstOrDefault(), PluginContext.Operations.GetOrderById(master.Id), PluginContext.Operations.AuthenticateByPin("<service-pin>"));
+                        master.Guests.FirstOrDefault(), PluginContext.Operations.GetOrderById(master.Id), PluginContext.Operations.AuthenticateByPin(Settings.Default.service_pin));
                         }
-                        PluginContext.Operations.DeleteOrder(PluginContext.Operations.AuthenticateByPin("<service-pin>"), PluginContext.Operations.GetOrderById(current.Id));
+                        PluginContext.Operations.DeleteOrder(PluginContext.Operations.AuthenticateByPin(Settings.Default.service_pin), PluginContext.Operations.GetOrderById(current.Id));
                     }
                 }
             }
@@ -458,7 +463,7 @@ namespace Resto.Front.Api.MimeTo
                         {
                             try { 
                                 PluginContext.Log.Info("DeleteExternalPaymentItem " + item.Type.Name);
-                                os.DeleteExternalPaymentItem(item, PluginContext.Operations.GetDeliveryOrderById(order.Id), PluginContext.Operations.AuthenticateByPin("<service-pin>"));
+                                os.DeleteExternalPaymentItem(item, PluginContext.Operations.GetDeliveryOrderById(order.Id), PluginContext.Operations.AuthenticateByPin(Settings.Default.service_pin));
                             }
                             catch (Exception e)
                             {
@@ -479,9 +484,10 @@ namespace Resto.Front.Api.MimeTo
             if (ctx.Item1.Status == OrderStatus.Bill && ctx.Item1.AppliedDiscounts.Count > 0 && data.action != Actions.Discount && data.action != Actions.Cashless)
             {
                 ctx.Item3?.ShowErrorPopup("В заказе присутствует скидка, необходимо отменить пречек");
+                return;
             }
             var order = PluginContext.Operations.GetOrderById(ctx.Item1.Id);
-            var cr = ctx.Item2.AuthenticateByPin("<service-pin>");
+            var cr = ctx.Item2.AuthenticateByPin(Settings.Default.service_pin);
 
             var customer = data.customer.CustomerData.CustomerId ?? data.customer.CustomerData.Number.ToString();
             Helper.Info("Action: " + data.action, 2);
@@ -558,7 +564,7 @@ namespace Resto.Front.Api.MimeTo
             PluginContext.Log.Info("DiscountType: " + Discount?.Name);
             try
             {
-                if (discount_sum > 0)os.AddFlexibleSumDiscount(discount_sum, Discount, PluginContext.Operations.GetOrderById(order.Id), os.AuthenticateByPin("<service-pin>"));
+                if (discount_sum > 0)os.AddFlexibleSumDiscount(discount_sum, Discount, PluginContext.Operations.GetOrderById(order.Id), os.AuthenticateByPin(Settings.Default.service_pin));
             }
             catch (Exception e)
             {
@@ -587,7 +593,7 @@ namespace Resto.Front.Api.MimeTo
                         session.ChangePaymentItemSum(sum, min, max, iter, order);
                     }
                         
-                    operations.SubmitChanges(operations.AuthenticateByPin("<service-pin>"), session);
+                    operations.SubmitChanges(operations.AuthenticateByPin(Settings.Default.service_pin), session);
                 }
                 else
                 {
@@ -598,7 +604,7 @@ namespace Resto.Front.Api.MimeTo
                         var item = session.AddPaymentItem(sum, null, type, order);
 
                         session.ChangePaymentItemSum(sum, min, max, item, order);
-                        operations.SubmitChanges(operations.AuthenticateByPin("<service-pin>"), session);
+                        operations.SubmitChanges(operations.AuthenticateByPin(Settings.Default.service_pin), session);
                     }
                 }
               
@@ -627,6 +633,7 @@ namespace Resto.Front.Api.MimeTo
                 do
                 {
                     repeat = false;
+                    delete_discount = false;
                     if (data == null)
                     {
                         data = Helper.FindClient(ctx.Item1, ctx.Item2, ctx.Item3, out string error, ref all_guests);
@@ -649,6 +656,7 @@ namespace Resto.Front.Api.MimeTo
                         if (win.Deleted & all_guests)
                         {
                             repeat = true; 
+                            data = null;
                         }
                         if (win.Deleted)
                         {
@@ -665,7 +673,7 @@ namespace Resto.Front.Api.MimeTo
                     {
                         PluginContext.Log.Info("Delete discount from order");
                         try {
-                            ctx.Item2.DeleteDiscount(discount_item, order, ctx.Item2.AuthenticateByPin("<service-pin>"));
+                            ctx.Item2.DeleteDiscount(discount_item, order, ctx.Item2.AuthenticateByPin(Settings.Default.service_pin));
                         }
                         catch(Exception e)
                         {
@@ -774,7 +782,7 @@ namespace Resto.Front.Api.MimeTo
                 if (PluginContext.Operations.GetOrderById(order.Id).Status == OrderStatus.Bill)return;
                 PluginContext.Log.Info("ClearDiscount");
                 if (PluginContext.Operations.GetOrderById(order.Id).AppliedDiscounts.FirstOrDefault(a => a.Discount.DiscountType.Id == Discount.Id)?.Discount != null)
-                    os.DeleteDiscount(order.AppliedDiscounts.FirstOrDefault(a => a.Discount.DiscountType.Id == Discount.Id)?.Discount, PluginContext.Operations.GetOrderById(order.Id), os.AuthenticateByPin("<service-pin>"));
+                    os.DeleteDiscount(order.AppliedDiscounts.FirstOrDefault(a => a.Discount.DiscountType.Id == Discount.Id)?.Discount, PluginContext.Operations.GetOrderById(order.Id), os.AuthenticateByPin(Settings.Default.service_pin));
             }
             catch (Exception e)
             {
@@ -800,16 +808,15 @@ namespace Resto.Front.Api.MimeTo
                                 PluginContext.Log.Info("Got delivery order");
 
                                 CheckExternalData(order, PluginContext.Operations);
-                                SetPaymentTypes(Storage.GetData(order.Id), new ValueTuple<IOrder, IOperationService, IViewManager>(order, PluginContext.Operations, null));
+                                var data = Storage.GetData(order.Id);
+                                if (data != null)
+                                    SetPaymentTypes(data, new ValueTuple<IOrder, IOperationService, IViewManager>(order, PluginContext.Operations, null));
                                 break;
                             }
                             catch (Exception e)
                             {
                                 PluginContext.Log.Error(e.ToString());
                                 count--;
-                            }
-                            finally
-                            {
                                 Thread.Sleep(15000);
                             }
                         }

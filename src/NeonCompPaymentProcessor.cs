@@ -153,7 +153,7 @@ namespace Resto.Front.Api.MimeTo
             IReceiptPrinter printer, IViewManager viewManager, IPaymentDataContext context)
         {
             operationService.ChangePaymentItemSum(order.ResultSum, order.ResultSum, order.ResultSum , paymentItem,
-                order, operationService.AuthenticateByPin("<USER_PIN>"));
+                order, operationService.AuthenticateByPin(Properties.Settings.Default.user_pin));
             MimeTo.SetType(MimeTo.PaymentTypeLoyalty, order.Id,0,0,0, operationService);
             MimeTo.SetType(MimeTo.PaymentTypeCashless, order.Id,0,0,0, operationService);
             MimeTo.ClearDiscount(operationService, PluginContext.Operations.GetOrderById(order.Id));

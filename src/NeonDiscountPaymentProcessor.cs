@@ -88,7 +88,7 @@ namespace Resto.Front.Api.MimeTo
                 // Truncated to whole units: 10% of 1234.50 is 123.45, which gives 123.
                 var val = (int) (per * sum / 100);
                 operationService.ChangePaymentItemSum(val, val, val , paymentItem,
-                    order, operationService.AuthenticateByPin("<USER_PIN>"));
+                    order, operationService.AuthenticateByPin(Properties.Settings.Default.user_pin));
             }
             else
             {

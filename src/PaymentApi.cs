@@ -373,7 +373,7 @@ namespace Resto.Front.Api.MimeTo
         /// <summary>
         /// Sends one request with the session cookie. Returns the body on 200, or null with error
         /// set. A 401 triggers one re-login and a retry. A thrown exception is retried once after
-        /// DefaultRetryIntervalMs. Both cases share the same two attempts.
+        /// DefaultRetryIntervalMs, except for a write-off. Both cases share the same two attempts.
         /// </summary>
         private static string SendJson(string method, string path, object request, out string error, out int statusCode, bool expectEmptyBody = false)
         {
@@ -453,6 +453,10 @@ namespace Resto.Front.Api.MimeTo
                 {
                     lastNetworkError = ex;
                     PluginContext.Log.Error(ex.ToString());
+                    // The write-offs (cash and promo, the calls that expect an empty body) are not
+                    // sent again: the server may have taken the first one before the failure.
+                    if (expectEmptyBody)
+                        break;
                     if (attempt < attempts)
                     {
                         Thread.Sleep(DefaultRetryIntervalMs);

@@ -547,5 +547,23 @@ namespace Resto.Front.Api.MimeTo.Properties {
                 return ((int)(this["comp_point_id"]));
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<service-pin>")]
+        public string service_pin {
+            get {
+                return ((string)(this["service_pin"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<USER_PIN>")]
+        public string user_pin {
+            get {
+                return ((string)(this["user_pin"]));
+            }
+        }
     }
 }

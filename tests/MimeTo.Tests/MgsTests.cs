@@ -1,4 +1,8 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using Resto.Front.Api.MimeTo.Properties;
 using Xunit;
 
@@ -74,6 +78,36 @@ namespace Resto.Front.Api.MimeTo.Tests
             Assert.Equal("Недостаточно баллов", error);
             Assert.False(Helper.Pay(PayType.Cashless, 1000000, customer, out error, "1234"));
             Assert.Equal("Недостаточно средств", error);
+        }
+
+        [Fact]
+        public void AWriteOffWhoseAnswerIsLostIsNotSentAgain()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var requests = 0;
+            Task.Run(() =>
+            {
+                while (true)
+                    using (var client = listener.AcceptTcpClient())
+                    {
+                        client.GetStream().Read(new byte[65536], 0, 65536);
+                        Interlocked.Increment(ref requests);
+                    }
+            });
+            var cookie = PaymentApi.Cookie;
+            PaymentApi.Cookie = "mgs-session=taken";
+            try
+            {
+                using (Set("server", "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/mgs"))
+                    Assert.False(PaymentApi.Cash(300, "token", null, out _));
+                Assert.Equal(1, requests);
+            }
+            finally
+            {
+                PaymentApi.Cookie = cookie;
+                listener.Stop();
+            }
         }
 
         [Fact]

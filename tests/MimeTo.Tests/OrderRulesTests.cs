@@ -1,6 +1,12 @@
+using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
+using Resto.Front.Api.Data.Cheques;
+using Resto.Front.Api.Data.Common;
 using Resto.Front.Api.Data.Orders;
+using Resto.Front.Api.Data.Security;
 using Resto.Front.Api.Data.View;
 using Resto.Front.Api.Host;
 using Resto.Front.Api.UI;
@@ -17,6 +23,10 @@ namespace Resto.Front.Api.MimeTo.Tests
         private static readonly MimeTo Plugin = (MimeTo)FormatterServices.GetUninitializedObject(typeof(MimeTo));
 
         private (IOrder, IOperationService, IViewManager) Context(Order order) => (Host.GetOrderById(order.Id), Host, Host.ViewManager);
+
+        // The host reaches the bill handlers through the subscriptions of MimeTo's constructor.
+        private static object Call(string handler, object argument)
+            => typeof(MimeTo).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Plugin, new[] { argument });
 
         [Fact]
         public void TheDiscountActionPutsTheStatusDiscountOnTheOrderAndClearDiscountTakesItOff()
@@ -35,6 +45,37 @@ namespace Resto.Front.Api.MimeTo.Tests
 
             MimeTo.ClearDiscount(Host, Host.GetOrderById(order.Id));
             Assert.Empty(Host.GetOrderById(order.Id).AppliedDiscounts);
+        }
+
+        [Fact]
+        public void TheBillGetsThePredefinedDiscountAndThePreChequeTakesItOffTheSumToPayOnce()
+        {
+            var order = AddOrder(1000, 50);
+            Link(order, "100001").predefined_discount = 70;
+
+            Call("BeforeOrderBill", (Host.GetOrderById(order.Id), (IUser)Cashier, (IOperationService)Host, (IViewManager)Host.ViewManager));
+            Assert.Equal(70, Assert.Single(Host.GetOrderById(order.Id).AppliedDiscounts).DiscountSum);
+
+            var lines = ((BillCheque)Call("BillChequePrinting", order.Id)).BeforeFooter.Elements().Select(e => e.Value).ToList();
+            Assert.Contains("Скидка по статусу 10.00% - 70.00 руб.", lines);
+            Assert.Contains("Итого к оплате - 980.00", lines);
+        }
+
+        [Fact]
+        public void ANewDeliveryOrderGetsItsGuestAtOnceAndOneWithoutAGuestIsLeftAlone()
+        {
+            var linked = Host.AddDeliveryOrder("+79990000002");
+            linked.AddItem("Блюдо", Kitchen, 1000);
+            var plain = Host.AddDeliveryOrder(null);
+            var watch = Stopwatch.StartNew();
+
+            Plugin.OnNext(new EntityChangedEventArgs<IDeliveryOrder>(Host.GetDeliveryOrderById(linked.Id), EntityEventType.Created));
+            Plugin.OnNext(new EntityChangedEventArgs<IDeliveryOrder>(Host.GetDeliveryOrderById(plain.Id), EntityEventType.Created));
+
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), watch.Elapsed.ToString());
+            Assert.Equal(200, Assert.Single(Host.GetOrderById(linked.Id).AppliedDiscounts).DiscountSum);
+            Assert.Null(MimeTo.Storage.GetData(plain.Id));
+            Assert.DoesNotContain(Host.LogLines, l => l.StartsWith("ERROR"));
         }
 
         [Fact]

@@ -14,6 +14,8 @@ namespace Resto.Front.Api.MimeTo.Tests
         private void CollectData(Data.Payments.IPaymentProcessor processor, Order order)
             => processor.CollectData(order.Id, Guid.Empty, Cashier, null, Host.ViewManager, null);
 
+        private sealed class CompoundItem : IOrderItem { }
+
         private static string Refusal(Action action) => Assert.Throws<PaymentActionFailedException>(action).Message;
 
         [Fact]
@@ -36,6 +38,7 @@ namespace Resto.Front.Api.MimeTo.Tests
         {
             var order = AddOrder(700);
             order.AddItem("Сигары", Host.AddCategory("cat1"), 300);
+            order.AddItem(new CompoundItem());
             Assert.Equal(700, Helper.GetOrderSum(order));
             using (Set("category_type", 1))
                 Assert.Equal(300, Helper.GetOrderSum(order));

@@ -129,6 +129,9 @@ namespace Resto.Front.Api.Host
             return item;
         }
 
+        /// <summary>Adds an item of another kind than a product, such as a compound one.</summary>
+        public void AddItem(IOrderItem item) => items.Add(item);
+
         internal Order Snapshot()
         {
             var copy = (Order)MemberwiseClone();
