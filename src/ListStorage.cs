@@ -51,7 +51,7 @@ namespace Resto.Front.Api.MimeTo
                 items.RemoveAll(a => a.orderId == orderId);
         }
 
-        public void RemoveAllata()
+        public void RemoveAllData()
         {
             lock (sync)
                 items.Clear();

@@ -38,15 +38,15 @@ namespace Resto.Front.Api.MimeTo
         private readonly Stack<IDisposable> subscriptions;
         public static ListStorage<NeonData> Storage { get; set; }
 
-        private static NeonLoyaltyPaymentProcessor paymentProcessor;
-        private static NeonCashlessPaymentProcessor paymentProcessor2;
-        private static NeonCompPaymentProcessor paymentProcessor3;
-        private static NeonDiscountPaymentProcessor paymentProcessor4;
+        private static NeonLoyaltyPaymentProcessor loyaltyProcessor;
+        private static NeonCashlessPaymentProcessor cashlessProcessor;
+        private static NeonCompPaymentProcessor compProcessor;
+        private static NeonDiscountPaymentProcessor discountProcessor;
         public static IPaymentType PaymentTypeLoyalty
         {
             get
             {
-                var types = PluginContext.Operations.GetActivePaymentTypes(paymentProcessor);
+                var types = PluginContext.Operations.GetActivePaymentTypes(loyaltyProcessor);
                 if (types == null)
                     return null;
                 return types.FirstOrDefault();
@@ -56,7 +56,7 @@ namespace Resto.Front.Api.MimeTo
         {
             get
             {
-                var types = PluginContext.Operations.GetActivePaymentTypes(paymentProcessor3);
+                var types = PluginContext.Operations.GetActivePaymentTypes(compProcessor);
                 if (types == null)
                     return null;
                 return types.FirstOrDefault();
@@ -76,7 +76,7 @@ namespace Resto.Front.Api.MimeTo
         {
             get
             {
-                var types = PluginContext.Operations.GetActivePaymentTypes(paymentProcessor2);
+                var types = PluginContext.Operations.GetActivePaymentTypes(cashlessProcessor);
                 if (types == null)
                     return null;
                 return types.FirstOrDefault();
@@ -96,17 +96,17 @@ namespace Resto.Front.Api.MimeTo
             InitializeUiDispatcher();
             try
             {
-                string Error;
-                if (!PaymentApi.Auth(out Error))
-                    Helper.Error("MGS auth on start failed: " + Error);
-                paymentProcessor = new NeonLoyaltyPaymentProcessor();
-                paymentProcessor2 = new NeonCashlessPaymentProcessor();
-                paymentProcessor3 = new NeonCompPaymentProcessor();
-                paymentProcessor4 = new NeonDiscountPaymentProcessor();
-                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(paymentProcessor));
-                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(paymentProcessor2));
-                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(paymentProcessor3));
-                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(paymentProcessor4));
+                string error;
+                if (!PaymentApi.Auth(out error))
+                    Helper.Error("MGS auth on start failed: " + error);
+                loyaltyProcessor = new NeonLoyaltyPaymentProcessor();
+                cashlessProcessor = new NeonCashlessPaymentProcessor();
+                compProcessor = new NeonCompPaymentProcessor();
+                discountProcessor = new NeonDiscountPaymentProcessor();
+                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(loyaltyProcessor));
+                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(cashlessProcessor));
+                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(compProcessor));
+                subscriptions.Push(PluginContext.Operations.RegisterPaymentSystem(discountProcessor));
 
                 subscriptions.Push(PluginContext.Notifications.DeliveryOrderChanged.Subscribe(this));
 
@@ -130,10 +130,10 @@ namespace Resto.Front.Api.MimeTo
                 }));
                 subscriptions.Push(PluginContext.Operations.AddButtonToPluginsMenu("Neon: GetPointServices", ctx =>
                 {
-                    string Error;
-                    var ps = PaymentApi.GetPointServices(out Error);
-                    if (!string.IsNullOrEmpty(Error))
-                        ctx.Item1.ShowErrorPopup(Error);
+                    string error;
+                    var ps = PaymentApi.GetPointServices(out error);
+                    if (!string.IsNullOrEmpty(error))
+                        ctx.Item1.ShowErrorPopup(error);
                     else
                         ctx.Item1.ShowOkPopup("NEON", string.Join("\r\n", ps.Select(x => x.id + " - " + x.name)));
                 }));
@@ -173,7 +173,7 @@ namespace Resto.Front.Api.MimeTo
                     return "";
                 }));
                 subscriptions.Push(PluginContext.Notifications.CafeSessionClosing.Subscribe(ctx => {
-                    Storage.RemoveAllata();
+                    Storage.RemoveAllData();
                 }));
                 SendSettings();
             }
@@ -202,8 +202,8 @@ namespace Resto.Front.Api.MimeTo
                     PluginContext.Log.Info(Settings.Default.settings_path + "\r\n"  +req);
                
 
-                    string HtmlResult = client.UploadString(Settings.Default.settings_path, req);
-                    PluginContext.Log.Info(HtmlResult);
+                    string response = client.UploadString(Settings.Default.settings_path, req);
+                    PluginContext.Log.Info(response);
                 }
             }
             catch (Exception e)
@@ -306,16 +306,16 @@ namespace Resto.Front.Api.MimeTo
                 return;
             Storage.AddData(new NeonData { orderId = ctx.Item2, action = data.action, customer = data.customer }, true);
         }
-        public void SplitAndCombineOrder(IOrder _order)
+        public void SplitAndCombineOrder(IOrder order)
         {
             try
             {
-                PluginContext.Log.Info("Order was: " + _order.Id.ToString());
-                var split = PluginContext.Operations.NeedToSplitOrderBeforePayment(_order);
+                PluginContext.Log.Info("Order was: " + order.Id.ToString());
+                var split = PluginContext.Operations.NeedToSplitOrderBeforePayment(order);
 
                 if (split.CheckSplitRequiredResult == CheckSplitRequiredResult.PartialSplitRequired)
                 {
-                    var orders = PluginContext.Operations.SplitOrderBetweenCashRegisters(PluginContext.Operations.AuthenticateByPin(Settings.Default.service_pin), _order);
+                    var orders = PluginContext.Operations.SplitOrderBetweenCashRegisters(PluginContext.Operations.AuthenticateByPin(Settings.Default.service_pin), order);
                     foreach (var o in orders)
                     {
                         split = PluginContext.Operations.NeedToSplitOrderBeforePayment(o);

@@ -41,14 +41,14 @@ namespace Resto.Front.Api.MimeTo
             if (!Helper.CheckRole(Properties.Settings.Default.use_cashless_role))
                 throw new PaymentActionFailedException("Оплату могут осуществлять только пользователи с ролью " + Properties.Settings.Default.use_cashless_role);
             Helper.Info("NeonCashlessPaymentProcessor: Collect data for order " + orderId, 2);
-            var order = MimeTo.Storage.GetData(orderId);
-            if (order == null)
+            var data = MimeTo.Storage.GetData(orderId);
+            if (data == null)
                 throw new PaymentActionFailedException("Не найден клиент");
             // Refreshed first so the comparison below uses a newly loaded cashless balance.
-            Helper.RefreshBalance(order.customer);
-            var balance = order.customer.CustomerData.CashlessBalance;
-            var orderOperations = PluginContext.Operations.GetOrderById(orderId);
-            if (balance < orderOperations.ResultSum)
+            Helper.RefreshBalance(data.customer);
+            var balance = data.customer.CustomerData.CashlessBalance;
+            var order = PluginContext.Operations.GetOrderById(orderId);
+            if (balance < order.ResultSum)
                 throw new PaymentActionFailedException("Недостаточно средств");
         }
 

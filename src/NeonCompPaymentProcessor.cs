@@ -47,21 +47,21 @@ namespace Resto.Front.Api.MimeTo
 
 
             Helper.Info("NeonCompPaymentProcessor: Collect data for order " + orderId, 2);
-            var order = MimeTo.Storage.GetData(orderId);
-            if (order == null)
+            var data = MimeTo.Storage.GetData(orderId);
+            if (data == null)
                 throw new PaymentActionFailedException("Не найден клиент");
             // Refreshed first so the comparison below uses a newly loaded complimentary balance.
-            Helper.RefreshBalance(order.customer);
-            var balance = (decimal) order.customer.CustomerData.CompBalance;
-            var orderOperations = PluginContext.Operations.GetOrderById(orderId);
-            if (orderOperations.Discounts.Count > 0)
+            Helper.RefreshBalance(data.customer);
+            var balance = (decimal) data.customer.CustomerData.CompBalance;
+            var order = PluginContext.Operations.GetOrderById(orderId);
+            if (order.Discounts.Count > 0)
                 throw new PaymentActionFailedException("Нельзя совмещать оплату и скидку");
             // Only full payment is allowed. A balance of 300 against an order of 450 throws.
-            if (balance < orderOperations.ResultSum)
+            if (balance < order.ResultSum)
                 throw new PaymentActionFailedException("Можно оплачивать только всю сумму");
             // A nonzero plugin discount payment on the order needs the cashier's consent.
             // OnPaymentAdded then removes it.
-            var found = orderOperations.Payments.FirstOrDefault(a => a.Type.Id == MimeTo.Discount.Id);
+            var found = order.Payments.FirstOrDefault(a => a.Type.Id == MimeTo.Discount.Id);
             if (found != null && found.Sum > 0 && !viewManager.ShowYesNoPopup("Внимание", "В заказе есть скидка. Если применить оплату бонусами, то скидка будет удалена.\r\nПродолжить?"))
                     throw new PaymentActionFailedException("Операция отменена");
         }

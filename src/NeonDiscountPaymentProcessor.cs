@@ -38,8 +38,8 @@ namespace Resto.Front.Api.MimeTo
             IViewManager viewManager, IPaymentDataContext context)
         {
             Helper.Info("NeonDiscountPaymentProcessor: Collect data for order " + orderId, 2);
-            var order = MimeTo.Storage.GetData(orderId);
-            if (order == null)
+            var data = MimeTo.Storage.GetData(orderId);
+            if (data == null)
                 throw new PaymentActionFailedException("Не найден клиент");
         }
 

@@ -46,20 +46,20 @@ namespace Resto.Front.Api.MimeTo
             if (!Helper.CheckRole(Properties.Settings.Default.use_loyalty_role))
                 throw new PaymentActionFailedException("Оплату могут осуществлять только пользователи с ролью " + Properties.Settings.Default.use_loyalty_role);
             Helper.Info("NeonLoyaltyPaymentProcessor: Collect data for order " + orderId, 2);
-            var order = MimeTo.Storage.GetData(orderId);
+            var data = MimeTo.Storage.GetData(orderId);
             // Refreshed first so the comparison below uses a newly loaded balance.
-            Helper.RefreshBalance(order.customer);
-            var balance = (decimal) order.customer.CustomerData.LoyaltyPointsAvailable;
-            var orderOperations = PluginContext.Operations.GetOrderById(orderId);
-            if (orderOperations.Discounts.Count > 0)
+            Helper.RefreshBalance(data.customer);
+            var balance = (decimal) data.customer.CustomerData.LoyaltyPointsAvailable;
+            var order = PluginContext.Operations.GetOrderById(orderId);
+            if (order.Discounts.Count > 0)
                 throw new PaymentActionFailedException("Нельзя совмещать оплату и скидку");
             // Only full payment is allowed. With 500 points and an order of 800 this throws; with
             // 800 or more it passes.
-            if (balance < orderOperations.ResultSum)
+            if (balance < order.ResultSum)
                 throw new PaymentActionFailedException("Можно оплачивать только всю сумму");
             // The plugin's own discount is not refused outright. The cashier must confirm it will
             // be dropped, and OnPaymentAdded clears it.
-            var found = orderOperations.AppliedDiscounts.FirstOrDefault(a => a.Discount.DiscountType.Id == MimeTo.Discount.Id);
+            var found = order.AppliedDiscounts.FirstOrDefault(a => a.Discount.DiscountType.Id == MimeTo.Discount.Id);
             if (found != null && found.DiscountSum > 0 && !viewManager.ShowYesNoPopup("Внимание", "В заказе есть скидка. Если применить оплату бонусами, то скидка будет удалена.\r\nПродолжить?"))
                     throw new PaymentActionFailedException("Операция отменена");
         }
