@@ -178,7 +178,7 @@ namespace Resto.Front.Api.MimeTo
                 Info("Balance not loaded for " + customer.CustomerData.CustomerId + ": " + error, 1);
                 return;
             }
-            customer.CustomerData.CashlessBalance = (decimal)result.balance;
+            customer.CustomerData.CashlessBalance = result.balance;
             var points = result.points?
                          .SelectMany(p => p.ParsedPoints ?? new List<MgsPointType>()).ToList() ?? new List<MgsPointType>();
             customer.CustomerData.LoyaltyPointsAvailable = points.FirstOrDefault(p => p.point_id == Settings.Default.loyalty_point_id)?.point_sum ?? 0;
@@ -432,7 +432,6 @@ namespace Resto.Front.Api.MimeTo
         /// </summary>
         internal static bool Pay(PayType type, decimal sum, Customer customer, string pin = null, IOrder order = null)
         {
-            string _;
             return Pay(type, sum, customer, out _, pin, order);
         }
 

@@ -83,7 +83,6 @@ namespace Resto.Front.Api.MimeTo
             }
         }
 
-        private IDisposable text;
         public static IUser CurrentUser { get; set; }
         public static IOrder CurrentOrder { get; private set; }
         private static CardButton card;
@@ -221,8 +220,7 @@ namespace Resto.Front.Api.MimeTo
                 if (data == null)
                     return;
 
-                decimal percent;
-                percent = 0;
+                decimal percent = 0;
                 var discount = Helper.FindDiscount(data.customer.CustomerData.MembershipTypeName);
                 var order = PluginContext.Operations.GetOrderById(ctx.Item1.Id);
                 if (discount != null)
@@ -253,8 +251,7 @@ namespace Resto.Front.Api.MimeTo
                 left.Add(new XElement("left", data.customer?.CustomerData?.Surname + " " + data.customer?.CustomerData?.Forename));
                
                
-                var bk = new CashCheque { AfterCheque = left };
-                return bk;
+                return new CashCheque { AfterCheque = left };
             }
             return null;
         }
@@ -266,10 +263,8 @@ namespace Resto.Front.Api.MimeTo
             if (data == null)
                 return null;
             var left = new XElement("left");
-            decimal sum;
-            decimal percent;
-            sum = 0;
-            percent = 0;
+            decimal sum = 0;
+            decimal percent = 0;
             var discount = Helper.FindDiscount(data.customer.CustomerData.MembershipTypeName);
             var order = PluginContext.Operations.GetOrderById(orderId);
             decimal applied = 0;
@@ -296,8 +291,7 @@ namespace Resto.Front.Api.MimeTo
                      .Replace("{discount_percent}", percent.ToString("0.00"))
                      .Replace("{result_sum}", (order.ResultSum + applied - sum).ToString("0.00"))));
             }
-            var bk = new BillCheque { BeforeFooter = left };
-            return bk;
+            return new BillCheque { BeforeFooter = left };
         }
         private void OrderStorned(ValueTuple<IOrder, Guid, IUser> ctx)
         {
@@ -396,7 +390,7 @@ namespace Resto.Front.Api.MimeTo
             
             if (data != null)
             {
-                SetPaymentTypes(data, new ValueTuple<IOrder, IOperationService, IViewManager>(ctx.Item1, ctx.Item3, ctx.Item4));
+                SetPaymentTypes(data, (ctx.Item1, ctx.Item3, ctx.Item4));
             }
         }
 
@@ -684,7 +678,7 @@ namespace Resto.Front.Api.MimeTo
                    
                else
                 {
-                    SetPaymentTypes(data, new ValueTuple<IOrder, IOperationService, IViewManager>(ctx.Item1, ctx.Item2, ctx.Item3));
+                    SetPaymentTypes(data, (ctx.Item1, ctx.Item2, ctx.Item3));
                 }
             }
             catch (Exception ex)
@@ -810,7 +804,7 @@ namespace Resto.Front.Api.MimeTo
                                 CheckExternalData(order, PluginContext.Operations);
                                 var data = Storage.GetData(order.Id);
                                 if (data != null)
-                                    SetPaymentTypes(data, new ValueTuple<IOrder, IOperationService, IViewManager>(order, PluginContext.Operations, null));
+                                    SetPaymentTypes(data, (order, PluginContext.Operations, null));
                                 break;
                             }
                             catch (Exception e)

@@ -101,12 +101,12 @@ namespace Resto.Front.Api.MimeTo
             
             var pin = "";
             // The WPF window must run on the UI thread. Invoke waits until it is closed.
-            Application.Current.Dispatcher.Invoke((Action) (() =>
+            Application.Current.Dispatcher.Invoke(() =>
             {
                 var inputPin = new NumberWindow("Введите PIN");
                 inputPin.ShowDialog();
                 pin = inputPin?.Current;
-            }));
+            });
 
             // An empty PIN, including a window closed without input, stops the payment before
             // anything is written off.

@@ -49,7 +49,7 @@ namespace Resto.Front.Api.MimeTo
             var data = MimeTo.Storage.GetData(orderId);
             // Refreshed first so the comparison below uses a newly loaded balance.
             Helper.RefreshBalance(data.customer);
-            var balance = (decimal) data.customer.CustomerData.LoyaltyPointsAvailable;
+            var balance = data.customer.CustomerData.LoyaltyPointsAvailable;
             var order = PluginContext.Operations.GetOrderById(orderId);
             if (order.Discounts.Count > 0)
                 throw new PaymentActionFailedException("Нельзя совмещать оплату и скидку");
@@ -99,12 +99,12 @@ namespace Resto.Front.Api.MimeTo
             var pin = "";
             // NumberWindow is a WPF window, so it has to be created and shown on the UI thread.
             // Invoke blocks until the PIN window closes.
-            Application.Current.Dispatcher.Invoke((Action) (() =>
+            Application.Current.Dispatcher.Invoke(() =>
             {
                 var inputPin = new NumberWindow("Введите PIN");
                 inputPin.ShowDialog();
                 pin = inputPin?.Current;
-            }));
+            });
             
             
 

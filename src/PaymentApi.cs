@@ -78,7 +78,7 @@ namespace Resto.Front.Api.MimeTo
         {
             try
             {
-                Cookie = response.Headers.GetValues("Set-Cookie").FirstOrDefault().ToString().Split(';')[0];
+                Cookie = response.Headers.GetValues("Set-Cookie").FirstOrDefault().Split(';')[0];
                 PluginContext.Log.Info("HasSessionCookie " + Cookie.Split('=')[0]);
                 CookieContainer.Add(new System.Net.Cookie(Cookie.Split('=')[0], Cookie.Split('=')[1], "/", "10.11.2.10"));
                 return !string.IsNullOrEmpty(Cookie);
@@ -132,13 +132,12 @@ namespace Resto.Front.Api.MimeTo
                     var url = BaseUrl + "/v1/auth";
                     PluginContext.Log.Info("POST " + url);
 
-                    var httpClient = Http;
-                    httpClient.DefaultRequestHeaders.ExpectContinue = false;
+                    Http.DefaultRequestHeaders.ExpectContinue = false;
                     using (var content = new StringContent(
                         JsonConvert.SerializeObject(new { api_key = Properties.Settings.Default.api_key }),
                         System.Text.Encoding.UTF8,
                         "application/json"))
-                    using (var response = httpClient.PostAsync(url, content).Result)
+                    using (var response = Http.PostAsync(url, content).Result)
                     {
                         var body = response.Content.ReadAsStringAsync().Result;
                         PluginContext.Log.Info(string.Format("Auth status={0}", (int)response.StatusCode));

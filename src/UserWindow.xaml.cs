@@ -50,7 +50,7 @@ namespace Resto.Front.Api.MimeTo
             }
             else
             {
-                PluginContext.Log.Info($"Не показываем фото из-за роли");
+                PluginContext.Log.Info("Не показываем фото из-за роли");
             }
 
             this.DataContext = this.customer;
@@ -63,8 +63,8 @@ namespace Resto.Front.Api.MimeTo
             this.Width = (int)((decimal)Properties.Settings.Default.window_width_percent / 100 * cursorScreen.WorkingArea.Width);
             this.Height = (int)((decimal)Properties.Settings.Default.window_height_percent / 100 * cursorScreen.WorkingArea.Height);
 
-            FontSize = (double)Properties.Settings.Default.font_size;
-            Fio.FontSize = (double)Properties.Settings.Default.title_font_size;
+            FontSize = Properties.Settings.Default.font_size;
+            Fio.FontSize = Properties.Settings.Default.title_font_size;
 
             //указание ролей
             CheckRoles();
