@@ -273,8 +273,8 @@ namespace Resto.Front.Api.MimeTo
                 if (data.action == Actions.Discount || data.action == Actions.Cashless)
                 {
                     percent = decimal.Parse(discount[1]);
-                    decimal osum = Helper.GetOrderSum(order);
-                    sum = data.predefined_discount ?? (int)(percent * osum / 100);
+                    decimal orderSum = Helper.GetOrderSum(order);
+                    sum = data.predefined_discount ?? (int)(percent * orderSum / 100);
                     // The status discount that BeforeOrderBill has already taken off the result sum.
                     applied = order.AppliedDiscounts.FirstOrDefault(a => a.Discount.DiscountType.Id == Discount?.Id)?.DiscountSum ?? 0;
                 }
@@ -509,9 +509,9 @@ namespace Resto.Front.Api.MimeTo
                         {
                             var percent = decimal.Parse(discount2[1]);
                             var sum = Helper.GetOrderSum(ctx.Item1);
-                            var summ = data.predefined_discount ?? (int)(percent * sum / 100);
-                            SetType(PaymentTypeCashless, ctx.Item1.Id, ctx.Item1.FullSum - summ, ctx.Item1.FullSum - summ, ctx.Item1.FullSum - summ, ctx.Item2);
-                            SetDiscount(summ, PluginContext.Operations.GetOrderById(ctx.Item1.Id), ctx.Item2);
+                            var discountSum = data.predefined_discount ?? (int)(percent * sum / 100);
+                            SetType(PaymentTypeCashless, ctx.Item1.Id, ctx.Item1.FullSum - discountSum, ctx.Item1.FullSum - discountSum, ctx.Item1.FullSum - discountSum, ctx.Item2);
+                            SetDiscount(discountSum, PluginContext.Operations.GetOrderById(ctx.Item1.Id), ctx.Item2);
                         }
                         else
                         {
@@ -573,18 +573,18 @@ namespace Resto.Front.Api.MimeTo
                 Helper.Info("Set type " + type?.Name + " " + sum.ToString(), 2);
                 var order = PluginContext.Operations.GetOrderById(orderId);
                 IEditSession session = operations.CreateEditSession();
-                var iter = order.Payments.FirstOrDefault(a => a.Type.Id == type?.Id);
-                if (iter != null)
+                var payment = order.Payments.FirstOrDefault(a => a.Type.Id == type?.Id);
+                if (payment != null)
                 {
                     if (sum == 0)
                     {
-                        Helper.Info($"Delete type {iter.Type.Name}",2);
-                        session.DeletePaymentItem(iter, order);
+                        Helper.Info($"Delete type {payment.Type.Name}",2);
+                        session.DeletePaymentItem(payment, order);
                     }
 
                     else {
-                        Helper.Info($"Change type {iter.Type.Name}",2);
-                        session.ChangePaymentItemSum(sum, min, max, iter, order);
+                        Helper.Info($"Change type {payment.Type.Name}",2);
+                        session.ChangePaymentItemSum(sum, min, max, payment, order);
                     }
                         
                     operations.SubmitChanges(operations.AuthenticateByPin(Settings.Default.service_pin), session);

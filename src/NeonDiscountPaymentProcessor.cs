@@ -83,11 +83,11 @@ namespace Resto.Front.Api.MimeTo
             var discount = Helper.FindDiscount(data.customer.CustomerData.MembershipTypeName);
             if (discount != null)
             {
-                var per = decimal.Parse(discount[1]);
+                var percent = decimal.Parse(discount[1]);
                 var sum = Helper.GetOrderSum(order);
                 // Truncated to whole units: 10% of 1234.50 is 123.45, which gives 123.
-                var val = (int) (per * sum / 100);
-                operationService.ChangePaymentItemSum(val, val, val , paymentItem,
+                var discountSum = (int) (percent * sum / 100);
+                operationService.ChangePaymentItemSum(discountSum, discountSum, discountSum , paymentItem,
                     order, operationService.AuthenticateByPin(Properties.Settings.Default.user_pin));
             }
             else
